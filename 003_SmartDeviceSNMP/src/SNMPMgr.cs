@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+
+using Lextm.SharpSnmpLib.Messaging;
+using Core = Lextm.SharpSnmpLib;
+using Messaging = Lextm.SharpSnmpLib.Messaging;
+
+namespace SmartDeviceSNMP
+{
+    class SNMPMgr
+    {
+        /// <summary>
+        /// SendRequest appends here and never removes anything. Each later get re-requests every
+        /// earlier identifier, and its result includes them.
+        /// </summary>
+        public List<Core.Variable> vList = new List<Core.Variable>();
+
+        /// <summary>
+        /// community is used for reads and communityP for writes. The two-argument constructor
+        /// changes only the read one.
+        /// </summary>
+        string community = "public";
+        string communityP = "private";
+        public IPEndPoint receiver = new IPEndPoint(IPAddress.Parse("192.168.1.1"), 161);
+        Core.VersionCode version = Core.VersionCode.V1;
+        /// <summary>
+        /// Milliseconds to wait for each reply.
+        /// </summary>
+        int timeout = 1000;
+        // SNMPv3 specific, you can skip it for V1 and V2c.
+        string user = string.Empty;
+        string authentication = string.Empty;
+        string authPhrase = string.Empty;
+        string privacy = string.Empty;
+        string privPhrase = string.Empty;
+
+        #region Events
+
+        public delegate void ReveivedDataEventHandler(object sender, EventArgs e, List<string> data);
+        public event ReveivedDataEventHandler DataReceived;
+
+
+        #endregion
+
+        #region Public functions
+        public SNMPMgr() { }
+        public SNMPMgr(string _community, IPEndPoint _receiver)
+        {
+            community = _community;
+            receiver = _receiver;
+        }
+
+        public List<string> SendRequest(string OID)
+        {
+            List<string> varaiblesList = new List<string>();
+            vList.Add(new Core.Variable(new Core.ObjectIdentifier(OID)));
+            Messaging.GetRequestMessage request = new Messaging.GetRequestMessage(0x0001, version, new Core.OctetString(community), vList);
+
+            Messaging.ISnmpMessage reply = request.GetResponse(timeout, receiver);
+
+            
+            foreach (Core.Variable v in reply.Pdu.Variables)
+            {
+               
+                varaiblesList.Add(v.ToString());
+                
+            }
+            OnDataReceived(EventArgs.Empty, varaiblesList);
+            return varaiblesList;
+        }
+        public List<string> SendSet(string OID, string newValue)
+        {
+            // A fresh list on each call, so sets never carry earlier bindings.
+            List<Core.Variable> vList1= new List<Core.Variable>();
+            List<string> varaiblesList = new List<string>();
+
+            // Every value is sent as an octet string, whatever type the target object has.
+            Core.ISnmpData data = new Core.OctetString(newValue);
+            vList1.Add(new Core.Variable(new Core.ObjectIdentifier(OID), data));
+            Messaging.SetRequestMessage request;
+            request = new Messaging.SetRequestMessage(0x0001, version, new Core.OctetString(communityP), vList1);
+
+            Messaging.ISnmpMessage reply = request.GetResponse(timeout, receiver);
+            foreach (Core.Variable v in reply.Pdu.Variables)
+            {
+                varaiblesList.Add(v.ToString());
+            }
+            OnDataReceived(EventArgs.Empty, varaiblesList);
+            return varaiblesList;
+        }
+
+
+        protected virtual void OnDataReceived(EventArgs e, List<string> data)
+        {
+            // With no subscribers nothing is raised. Handlers run on the calling thread before the
+            // result is returned.
+            if (DataReceived != null)
+                DataReceived(this, e, data);
+        }
+
+        public string getData(string OID)
+        {
+            return string.Empty;
+        }
+
+        #endregion
+
+
+    }
+}
