@@ -46,7 +46,7 @@ namespace WLanStatictisc
 
 String[] host = new String[2];
 
-host[0] = "192.168.1.1";
+host[0] = Environment.GetEnvironmentVariable("SNMP_HOST") ?? "192.168.1.1";
 host[1] = "public";
 int x = 0; // used for bit shift below
 
@@ -59,7 +59,7 @@ System.Console.WriteLine("Device SNMP information:");
 
 
     
-		data = snmpdevdata.get("get", "192.168.1.1", "public", "1.3.6.1.2.1.1.5.0");
+		data = snmpdevdata.get("get", host[0], host[1], "1.3.6.1.2.1.1.5.0");
 
         if (data[0] == 0xff)
         {
@@ -76,7 +76,7 @@ System.Console.WriteLine("Device SNMP information:");
      
 //Get the sysLocation
    
-		data = snmpdevdata.get("get", "192.168.1.1", "public", "1.3.6.1.2.1.1.6.0");
+		data = snmpdevdata.get("get", host[0], host[1], "1.3.6.1.2.1.1.6.0");
 
         if (data[0] == 0xff)
         {
@@ -93,7 +93,7 @@ System.Console.WriteLine("Device SNMP information:");
    
 //Get the sysContact
     
-		data = snmpdevdata.get("get", "192.168.1.1", "public", "1.3.6.1.2.1.1.4.0");
+		data = snmpdevdata.get("get", host[0], host[1], "1.3.6.1.2.1.1.4.0");
  if (data[0] == 0xff)
  {
      listBox1.Items.Add("No response from " + host[0].ToString());
@@ -109,7 +109,7 @@ System.Console.WriteLine("Device SNMP information:");
 		
 //Get the sysUptime
    
-		data = snmpdevdata.get("get", "192.168.1.1", "public", "1.3.6.1.2.1.1.3.0");
+		data = snmpdevdata.get("get", host[0], host[1], "1.3.6.1.2.1.1.3.0");
         if (data[0] == 0xff)
         {
             listBox1.Items.Add("No response from " + host[0].ToString());
@@ -287,6 +287,8 @@ System.Console.WriteLine("Device SNMP information:");
             IPEndPoint iep = new IPEndPoint(Dest.AddressList[0], 161);
 
             EndPoint ep = (EndPoint)iep;
+            // Without a timeout ReceiveFrom waits for ever when no agent answers.
+            newsock.ReceiveTimeout = 1000;
             newsock.SendTo(data, size2, SocketFlags.None, iep);
 
             try
