@@ -2,8 +2,13 @@
 // Windows CE. Only the members that the parts call; the work is handed on to
 // System.Net.NetworkInformation, which reads this machine's real interfaces and counters.
 // The wireless card is a device: one real interface (the one named by OPENNETCF_WLAN, else the
-// first listed) is presented as the WirelessZeroConfigNetworkInterface.
+// first listed) is presented as the WirelessZeroConfigNetworkInterface. The radio is a device too:
+// the access points it hears are read from the text file named by OPENNETCF_AIR, on each call,
+// one a line: ssid;mac;channel;dBm;privacy;networkType;rates (rates in kb/s, space separated).
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using Sys = System.Net.NetworkInformation;
 
 namespace OpenNETCF.Net.NetworkInformation
@@ -52,6 +57,54 @@ namespace OpenNETCF.Net.NetworkInformation
     public class WirelessZeroConfigNetworkInterface : WirelessNetworkInterface
     {
         internal WirelessZeroConfigNetworkInterface(Sys.NetworkInterface _nic) : base(_nic) { }
+
+        public AccessPointCollection NearbyAccessPoints
+        {
+            get
+            {
+                AccessPointCollection accessPoints = new AccessPointCollection();
+                string air = Environment.GetEnvironmentVariable("OPENNETCF_AIR");
+                if (File.Exists(air))
+                    foreach (string line in File.ReadAllLines(air))
+                        if (line.Trim().Length > 0)
+                            accessPoints.Add(new AccessPoint(line.Split(';')));
+                return accessPoints;
+            }
+        }
+    }
+
+    public class AccessPointCollection : List<AccessPoint> { }
+
+    public class AccessPoint
+    {
+        public readonly string Name;
+        public readonly Sys.PhysicalAddress PhysicalAddress;
+        public readonly int Channel;
+        public readonly SignalStrength SignalStrength;
+        public readonly int Privacy;
+        public readonly string NetworkTypeInUse;
+        public readonly int[] SupportedRates;
+
+        internal AccessPoint(string[] fields)
+        {
+            Name = fields[0];
+            PhysicalAddress = Sys.PhysicalAddress.Parse(fields[1]);
+            Channel = int.Parse(fields[2]);
+            SignalStrength = new SignalStrength(int.Parse(fields[3]));
+            Privacy = int.Parse(fields[4]);
+            NetworkTypeInUse = fields[5];
+            SupportedRates = fields[6].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
+        }
+    }
+
+    public class SignalStrength
+    {
+        public readonly int Decibels;
+
+        internal SignalStrength(int _decibels)
+        {
+            Decibels = _decibels;
+        }
     }
 
     public class IPv4InterfaceStatistics

@@ -2,6 +2,8 @@ using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 
+using WLanStatictisc; // MyTimer
+
 namespace WLANBasic1009
 {
     public partial class Settings : Form
@@ -23,7 +25,7 @@ namespace WLANBasic1009
             settingsEventHandler = new System.EventHandler(settingsTimerHandler);
             InitializeComponent();
             // initialize seting panel values
-            trackBar1.Value = MyTimer.delay;
+            trackBar1.Value = MyTimer.period;
             // Checking the box here raises CheckStateChanged. With saveToFile already true and no
             // writer yet, that handler creates the log file.
             checkBoxSaveLog.Checked = LogSaver.saveToFile;
@@ -58,7 +60,7 @@ namespace WLANBasic1009
         private void trackBar1_ValueChanged(object sender, EventArgs e)
         {
             label1.Text = trackBar1.Value.ToString();
-            MyTimer.delay = trackBar1.Value;
+            MyTimer.period = trackBar1.Value;
         }
         private void Settings_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {}
@@ -140,7 +142,7 @@ namespace WLANBasic1009
 
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            GPS.openPort(listBox1.SelectedItem.ToString());
         }
 
 

@@ -7,6 +7,8 @@ using OpenNETCF.Net.NetworkInformation; //Access points
 
 using System.Drawing;
 
+using WLanStatictisc; // MyTimer
+
 namespace WLANBasic1009
 {
 
@@ -46,7 +48,7 @@ namespace WLANBasic1009
         {
             if (timer != null)
             {
-                timer.stopTimer();
+                MyTimer.stopTimer();
             }
         }
         /// <summary>
@@ -138,7 +140,7 @@ namespace WLANBasic1009
         {
             if (timer != null)
             {
-                timer.stopTimer();
+                MyTimer.stopTimer();
             }
             this.Dispose();
         }
