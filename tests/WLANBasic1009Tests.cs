@@ -159,6 +159,9 @@ public class WLANBasic1009Tests
         }
         finally
         {
+            // another port closes this one before its receiver goes: Mono's ReadLine spins on a
+            // pseudo-terminal whose other end has gone
+            GPS.openPort("/dev/null");
             receiver.Kill();
         }
     }

@@ -8,4 +8,6 @@ if [ "$1" = --feed ]; then
         while read -r line; do printf '%s\r\n' "$line"; sleep 1; done < "$2"
     done
 fi
-exec socat -u EXEC:"$(realpath "$0") --feed $(realpath "$1")" pty,link="${2:-/dev/ttyUSB0}",raw,echo=0
+port=${2:-/dev/ttyUSB0}
+[ -L "$port" ] && rm "$port"    # left by a receiver that was killed
+exec socat -u EXEC:"$(realpath "$0") --feed $(realpath "$1")" pty,link="$port",raw,echo=0
