@@ -17,8 +17,8 @@ namespace SmartDeviceSNMP
 
         private void buttonSaveSettings_Click(object sender, EventArgs e)
         {
-            // Closing is the only effect; the entered address and community names are never read
-            // here.
+            // The entered address and community names go to the manager that Form1 uses.
+            Form1.snmpMgr.ApplySettings(textBoxIpHost.Text, textBoxPublicCommunity.Text, textBoxPrivate.Text);
             this.Close();
         }
     }

@@ -51,6 +51,16 @@ namespace SmartDeviceSNMP
             receiver = _receiver;
         }
 
+        /// <summary>
+        /// Points later gets and sets at host, with the read and the write community.
+        /// </summary>
+        public void ApplySettings(string host, string _community, string _communityP)
+        {
+            receiver = new IPEndPoint(IPAddress.Parse(host), 161);
+            community = _community;
+            communityP = _communityP;
+        }
+
         public List<string> SendRequest(string OID)
         {
             List<string> varaiblesList = new List<string>();
