@@ -39,6 +39,8 @@ public class SmartDeviceSNMPTests
             tree.Nodes[5].Checked = true;
             form.Menu.MenuItems[0].PerformClick();
             Assert.Equal(new[] { new[] { "sysName", "1.3.6.1.2.1.1.5.0", "SmartDevice" }, new[] { "sysLocation", "1.3.6.1.2.1.1.6.0", "Lab" } }, Replies());
+            // a later get asks for its own object alone
+            Assert.Single(Form1.snmpMgr.SendRequest(SysContact));
         }
     }
 
@@ -75,6 +77,7 @@ public class SmartDeviceSNMPTests
             ((TreeView)form.Controls["treeView1"]).Nodes[4].Checked = true;
             form.Menu.MenuItems[0].PerformClick();
             Assert.Equal("No response from 127.0.0.2", form.Controls["labelStatus"].Text);
+            Assert.Equal(0xFF, new SNMP1().get("get", "127.0.0.2", "public", SysContact)[0]);
         }
     }
 }

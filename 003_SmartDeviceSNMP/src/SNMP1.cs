@@ -118,6 +118,8 @@ namespace SmartDeviceSNMP
             // IPAddress.Parse accepts only a literal address; a host name throws FormatException.
             IPEndPoint iep = new IPEndPoint(IPAddress.Parse(host.ToString()), 161);
             EndPoint ep = (EndPoint)iep;
+            // Without a timeout ReceiveFrom waits for ever when no agent answers.
+            s.ReceiveTimeout = 1000;
             s.SendTo(packet, packet_size, SocketFlags.None, iep);
 
             try
@@ -131,6 +133,7 @@ namespace SmartDeviceSNMP
                 packet[0] = 0xFF;
                 //Return FF if timeout occurs
             }
+            s.Close();
             return (packet);
         }
     }

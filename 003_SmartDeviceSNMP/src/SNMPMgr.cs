@@ -11,8 +11,8 @@ namespace SmartDeviceSNMP
     class SNMPMgr
     {
         /// <summary>
-        /// SendRequest appends here and never removes anything. Each later get re-requests every
-        /// earlier identifier, and its result includes them.
+        /// SendRequest empties this and adds its one identifier, so a get never re-requests
+        /// earlier ones.
         /// </summary>
         public List<Core.Variable> vList = new List<Core.Variable>();
 
@@ -64,6 +64,7 @@ namespace SmartDeviceSNMP
         public List<string> SendRequest(string OID)
         {
             List<string> varaiblesList = new List<string>();
+            vList.Clear();
             vList.Add(new Core.Variable(new Core.ObjectIdentifier(OID)));
             Messaging.GetRequestMessage request = new Messaging.GetRequestMessage(0x0001, version, new Core.OctetString(community), vList);
 
