@@ -118,6 +118,10 @@ namespace WLANBasic1009
                     }
                 }
             }
+            gr.Dispose();
+            br.Dispose();
+            penB.Dispose();
+            penR.Dispose();
         }
     
 
