@@ -148,6 +148,7 @@ System.Console.WriteLine("Device SNMP information:");
             listBox1.Items.Add("BytesReceived" + ipStat.BytesReceived);
             listBox1.Items.Add("BytesSent" + ipStat.BytesSent);
 
+            TCPstat = IPGlobalProperties.GetIPGlobalProperties().GetTcpIPv4Statistics();
             listBox1.Items.Add("SegmentsSent"+ TCPstat.SegmentsSent);
         }
     }
@@ -301,6 +302,7 @@ System.Console.WriteLine("Device SNMP information:");
                 data[0] = 0xff;
                 
             }
+            newsock.Close();
 			return data;
 		}
     }

@@ -17,6 +17,7 @@ namespace WLanStatictisc
         public List<INetworkInterface> findNetworkNics()
         {
             INetworkInterface[] interfaces = NetworkInterface.GetAllNetworkInterfaces();
+            networkNics.Clear();
             foreach (INetworkInterface nic in interfaces)
             {
                 networkNics.Add(nic);
