@@ -25,8 +25,7 @@ namespace SmartDeviceSNMP
             int convert_counter = 0;
             int j = 0;
             
-            String mib1 = mibstring;
-            string[] mibarray = mib1.Split('.');
+            string[] mibarray = mibstring.Split('.');
             int mib_counter = mibarray.Length;
 
             int h = 0;
@@ -108,7 +107,7 @@ namespace SmartDeviceSNMP
             
             for (j = 2; j < mib_counter; j++)
             {
-                packet[convert_counter++] = Convert.ToByte(convert_array[j]);
+                packet[convert_counter++] = convert_array[j];
             }
 
             packet[convert_counter++] = 0x05;
@@ -116,8 +115,8 @@ namespace SmartDeviceSNMP
             
             Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             // IPAddress.Parse accepts only a literal address; a host name throws FormatException.
-            IPEndPoint iep = new IPEndPoint(IPAddress.Parse(host.ToString()), 161);
-            EndPoint ep = (EndPoint)iep;
+            IPEndPoint iep = new IPEndPoint(IPAddress.Parse(host), 161);
+            EndPoint ep = iep;
             // Without a timeout ReceiveFrom waits for ever when no agent answers.
             s.ReceiveTimeout = 1000;
             s.SendTo(packet, packet_size, SocketFlags.None, iep);
@@ -126,9 +125,9 @@ namespace SmartDeviceSNMP
             {
                 // The reply overwrites the request in the same buffer, so bytes past the reply may
                 // still hold request bytes.
-                int recv = s.ReceiveFrom(packet, ref ep);
+                s.ReceiveFrom(packet, ref ep);
             }
-            catch (SocketException ex)
+            catch (SocketException)
             {
                 packet[0] = 0xFF;
                 //Return FF if timeout occurs

@@ -49,15 +49,15 @@ namespace SmartDeviceSNMP
 
             // Takes the text between "Id" plus three characters and the first ";"; this throws if
             // either marker is missing or ";" comes first.
-            string name = data.Last().Substring(data.Last().IndexOf("Id") + 3, data.Last().IndexOf(";")-data.Last().IndexOf("Id")-3);
+            string oid = data.Last().Substring(data.Last().IndexOf("Id") + 3, data.Last().IndexOf(";")-data.Last().IndexOf("Id")-3);
             string Data = data.Last().Substring(data.Last().IndexOf("Data") + 5, data.Last().Length - data.Last().IndexOf("Data") - 5);
 
             // The name comes from Form1.Names at Form1.namesCounter, so that index must be valid
             // when a reply arrives.
-            ListViewItem aa = new ListViewItem(Form1.Names.ElementAt<string>(Form1.namesCounter).ToString());
-            aa.SubItems.Add(name.ToString());
-            aa.SubItems.Add(Data.ToString());
-            listView1.Items.Add(aa);
+            ListViewItem row = new ListViewItem(Form1.Names.ElementAt(Form1.namesCounter));
+            row.SubItems.Add(oid);
+            row.SubItems.Add(Data);
+            listView1.Items.Add(row);
 
 
         }

@@ -63,7 +63,7 @@ namespace SmartDeviceSNMP
 
         public List<string> SendRequest(string OID)
         {
-            List<string> varaiblesList = new List<string>();
+            List<string> variablesList = new List<string>();
             vList.Clear();
             vList.Add(new Core.Variable(new Core.ObjectIdentifier(OID)));
             Messaging.GetRequestMessage request = new Messaging.GetRequestMessage(0x0001, version, new Core.OctetString(community), vList);
@@ -74,17 +74,17 @@ namespace SmartDeviceSNMP
             foreach (Core.Variable v in reply.Pdu.Variables)
             {
                
-                varaiblesList.Add(v.ToString());
+                variablesList.Add(v.ToString());
                 
             }
-            OnDataReceived(EventArgs.Empty, varaiblesList);
-            return varaiblesList;
+            OnDataReceived(EventArgs.Empty, variablesList);
+            return variablesList;
         }
         public List<string> SendSet(string OID, string newValue)
         {
             // A fresh list on each call, so sets never carry earlier bindings.
             List<Core.Variable> vList1= new List<Core.Variable>();
-            List<string> varaiblesList = new List<string>();
+            List<string> variablesList = new List<string>();
 
             // Every value is sent as an octet string, whatever type the target object has.
             Core.ISnmpData data = new Core.OctetString(newValue);
@@ -95,10 +95,10 @@ namespace SmartDeviceSNMP
             Messaging.ISnmpMessage reply = request.GetResponse(timeout, receiver);
             foreach (Core.Variable v in reply.Pdu.Variables)
             {
-                varaiblesList.Add(v.ToString());
+                variablesList.Add(v.ToString());
             }
-            OnDataReceived(EventArgs.Empty, varaiblesList);
-            return varaiblesList;
+            OnDataReceived(EventArgs.Empty, variablesList);
+            return variablesList;
         }
 
 
