@@ -63,13 +63,13 @@ System.Console.WriteLine("Device SNMP information:");
 
         if (data[0] == 0xff)
         {
-            listBox1.Items.Add("No response from " + host[0].ToString());
+            listBox1.Items.Add("No response from " + host[0]);
             return;
         }
-		int snmplen1  = (Convert.ToInt16(data[6]));
-		int reqidlen1 = (Convert.ToInt16(data[13 + snmplen1 + 10]));
-		int datatypeOutput1 = (Convert.ToInt16(data[14 + snmplen1+ 10 + reqidlen1]));
-		int datalenOutput1  = (Convert.ToInt16(data[15 + snmplen1+ 10 + reqidlen1]));
+		int snmplen1  = data[6];
+		int reqidlen1 = data[13 + snmplen1 + 10];
+		int datatypeOutput1 = data[14 + snmplen1+ 10 + reqidlen1];
+		int datalenOutput1  = data[15 + snmplen1+ 10 + reqidlen1];
 		int startOutput1    = 16 + snmplen1+ 10 + reqidlen1;
 		String datastrOutput1 = System.Text.Encoding.ASCII.GetString(data, startOutput1, datalenOutput1);
 		System.Console.WriteLine(" sysName - Datatype: {0}, Value: {1}", datatypeOutput1, datastrOutput1);
@@ -80,13 +80,13 @@ System.Console.WriteLine("Device SNMP information:");
 
         if (data[0] == 0xff)
         {
-            listBox1.Items.Add("No response from " + host[0].ToString());
+            listBox1.Items.Add("No response from " + host[0]);
             return;
         }
-		int snmplen2     = (Convert.ToInt16(data[6]));
-		int reqidlen2    = (Convert.ToInt16(data[13 + snmplen2 + 10]));
-		int datatypeOutput2 = (Convert.ToInt16(data[14 + snmplen2 + 10 + reqidlen2]));
-		int datalenOutput2  = (Convert.ToInt16(data[15 + snmplen2 + 10 + reqidlen2]));
+		int snmplen2     = data[6];
+		int reqidlen2    = data[13 + snmplen2 + 10];
+		int datatypeOutput2 = data[14 + snmplen2 + 10 + reqidlen2];
+		int datalenOutput2  = data[15 + snmplen2 + 10 + reqidlen2];
 		int startOutput2    = 16 + snmplen2 + 10 + reqidlen2;
 		String datastrOutput2 = System.Text.Encoding.ASCII.GetString(data, startOutput2, datalenOutput2);
 		System.Console.WriteLine(" sysLocation - Datatype: {0}, Value: {1}", datatypeOutput2, datastrOutput2);
@@ -96,29 +96,29 @@ System.Console.WriteLine("Device SNMP information:");
 		data = snmpdevdata.get("get", host[0], host[1], "1.3.6.1.2.1.1.4.0");
  if (data[0] == 0xff)
  {
-     listBox1.Items.Add("No response from " + host[0].ToString());
+     listBox1.Items.Add("No response from " + host[0]);
      return;
  }
-		int snmplen3     = (Convert.ToInt16(data[6]));
-		int reqidlen3    = (Convert.ToInt16(data[13 + snmplen3 + 10]));
-		int datatypeOutput3 = (Convert.ToInt16(data[14 + snmplen3 + 10 + reqidlen3]));
-		int datalenOutput3  = (Convert.ToInt16(data[15 + snmplen3 + 10 + reqidlen3]));
+		int snmplen3     = data[6];
+		int reqidlen3    = data[13 + snmplen3 + 10];
+		int datatypeOutput3 = data[14 + snmplen3 + 10 + reqidlen3];
+		int datalenOutput3  = data[15 + snmplen3 + 10 + reqidlen3];
 		int startOutput3    = 16 + snmplen3 + 10 + reqidlen3;
         String datastrOutput3 = System.Text.Encoding.ASCII.GetString(data, startOutput3, datalenOutput3);
-        listBox1.Items.Add(" sysContact - Datatype: , Value: " + datatypeOutput3.ToString() + " " + datastrOutput3.ToString());
+        listBox1.Items.Add(" sysContact - Datatype: , Value: " + datatypeOutput3.ToString() + " " + datastrOutput3);
 		
 //Get the sysUptime
    
 		data = snmpdevdata.get("get", host[0], host[1], "1.3.6.1.2.1.1.3.0");
         if (data[0] == 0xff)
         {
-            listBox1.Items.Add("No response from " + host[0].ToString());
+            listBox1.Items.Add("No response from " + host[0]);
             return;
         }
-		int snmplen4     = (Convert.ToInt16(data[6]));
-		int reqidlen4    = (Convert.ToInt16(data[13 + snmplen4 + 10]));
-		int datatypeOutput4 = (Convert.ToInt16(data[14 + snmplen4 + 10 + reqidlen4]));
-		int datalenOutput4  = (Convert.ToInt16(data[15 + snmplen4 + 10 + reqidlen4]));
+		int snmplen4     = data[6];
+		int reqidlen4    = data[13 + snmplen4 + 10];
+		int datatypeOutput4 = data[14 + snmplen4 + 10 + reqidlen4];
+		int datalenOutput4  = data[15 + snmplen4 + 10 + reqidlen4];
 		int startOutput4    = 16 + snmplen4 + 10 + reqidlen4;
 
 		while (datalenOutput4 > 0)
@@ -175,9 +175,7 @@ System.Console.WriteLine("Device SNMP information:");
             int idx = 0;
             int pkt = 0;
 			int len = community.Length;
-			String mib = mibstring;
-			String[] arr; 
-			arr = mib.Split('.');
+			String[] arr = mibstring.Split('.');
 
             int cnt = arr.Length;
             
@@ -274,7 +272,7 @@ System.Console.WriteLine("Device SNMP information:");
 
             for (x = 2; x < cnt; x++)
             {
-                data[idx++] = Convert.ToByte(work[x]);  
+                data[idx++] = work[x];  
             }
 
             data[idx++] = 0x05;
@@ -287,14 +285,14 @@ System.Console.WriteLine("Device SNMP information:");
             IPHostEntry Dest = Dns.Resolve(host);
             IPEndPoint iep = new IPEndPoint(Dest.AddressList[0], 161);
 
-            EndPoint ep = (EndPoint)iep;
+            EndPoint ep = iep;
             // Without a timeout ReceiveFrom waits for ever when no agent answers.
             newsock.ReceiveTimeout = 1000;
             newsock.SendTo(data, size2, SocketFlags.None, iep);
 
             try
             {
-                int recv = newsock.ReceiveFrom(data, ref ep);
+                newsock.ReceiveFrom(data, ref ep);
 
             }
             catch (SocketException)

@@ -59,7 +59,7 @@ namespace WLanStatictisc
 				}
 				catch (Exception e)
 				{
-					Debug.WriteLine(e.Message.ToString());
+					Debug.WriteLine(e.Message);
 				}
 			}
 			

@@ -25,7 +25,7 @@ namespace WLanStatictisc
         public long outgoingPacketsDiscarded = 0;	// outDiscards
         public long outgoingPacketsWithErrors = 0;	// outErrors
         public long IncomingPacketsDiscarded = 0;	// inDiscards
-        public long longIncomingPacketsWithErrors = 0;// inErrors		
+        public long IncomingPacketsWithErrors = 0;// inErrors		
 
         // GetIpStatisticsEx
         public int outputPacketsWithNoRoute = 0;
