@@ -61,11 +61,11 @@ public class WLANBasic1009Tests
 
             // the ticked access point stays ticked when Settings has the list rebuilt
             list.Items[1].Checked = true;
-            Form1.refreshMainFrom = true;
+            Form1.refreshMainForm = true;
             Air(Home.Replace("-48", "-60"), Lab);
             form.mainFormTimerHandler(null, EventArgs.Empty);
             Application.DoEvents();
-            Assert.False(Form1.refreshMainFrom);
+            Assert.False(Form1.refreshMainForm);
             Assert.Equal("-60", list.Items[0].SubItems[1].Text);
             Assert.True(list.Items[1].Checked);
 

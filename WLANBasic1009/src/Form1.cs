@@ -20,7 +20,7 @@ namespace WLANBasic1009
         /// <summary>
         /// Set when Settings is left: the next tick rebuilds the list, keeping the ticks.
         /// </summary>
-        public static bool refreshMainFrom = false;
+        public static bool refreshMainForm = false;
 
         #endregion
 
@@ -70,10 +70,10 @@ namespace WLANBasic1009
             foreach (ListViewItem item in listView1.Items)
                 if (item.Checked)
                     selectedMACs.Add(item.Name);
-            if (refreshMainFrom)
+            if (refreshMainForm)
             {
                 listView1.Items.Clear();
-                refreshMainFrom = false;
+                refreshMainForm = false;
             }
             foreach (AccessPoint ap in accessPoints)
             {

@@ -43,7 +43,7 @@ namespace WLANBasic1009
                 {
                     if(GPS.gpsWorking)
                     {
-                        tw.WriteLine(GPS.getNewLine().ElementAt(0).ToString() + " " + GPS.getNewLine().ElementAt(1).ToString());
+                        tw.WriteLine(GPS.getNewLine().ElementAt(0) + " " + GPS.getNewLine().ElementAt(1));
                     }
                     else
                     {
@@ -61,8 +61,8 @@ namespace WLANBasic1009
                         // PhysicalAddress.ToString() produces.
                         if (selectedMACs.Contains(ap.PhysicalAddress.ToString()))
                         {
-                            tw.WriteLine("SSID: " + ap.Name.ToString() + " RSS: " + ap.SignalStrength.Decibels.ToString() + " Channel: " + ap.Channel.ToString()
-                         + " MAC: " + ap.PhysicalAddress.ToString() + " Privacy " + (ap.Privacy == 0 ? "Open" : "WEP").ToString());
+                            tw.WriteLine("SSID: " + ap.Name + " RSS: " + ap.SignalStrength.Decibels.ToString() + " Channel: " + ap.Channel.ToString()
+                         + " MAC: " + ap.PhysicalAddress.ToString() + " Privacy " + (ap.Privacy == 0 ? "Open" : "WEP"));
                         }
                         
                     }
@@ -71,8 +71,8 @@ namespace WLANBasic1009
                 {
                     foreach (AccessPoint ap in accessPoints)
                     {
-                        tw.WriteLine("SSID: " + ap.Name.ToString() + " RSS: " + ap.SignalStrength.Decibels.ToString() + " Channel: " + ap.Channel.ToString()
-                         + " MAC: " + ap.PhysicalAddress.ToString() + " Privacy " + (ap.Privacy == 0 ? "Open" : "WEP").ToString());
+                        tw.WriteLine("SSID: " + ap.Name + " RSS: " + ap.SignalStrength.Decibels.ToString() + " Channel: " + ap.Channel.ToString()
+                         + " MAC: " + ap.PhysicalAddress.ToString() + " Privacy " + (ap.Privacy == 0 ? "Open" : "WEP"));
                     }
                 }
             }

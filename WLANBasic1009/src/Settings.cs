@@ -33,14 +33,11 @@ namespace WLANBasic1009
             checkBoxGPS.Checked = LogSaver.includeGPSinLog;
 
             //filling list with existing ports
-            string portName;
-
             // Lists the serial ports present when the form opens. The list is not refreshed while
             // the form stays open.
-            foreach (string s in SerialPort.GetPortNames())
+            foreach (string portName in SerialPort.GetPortNames())
             {
-                portName = s;
-                listBox1.Items.Add(portName.ToString());
+                listBox1.Items.Add(portName);
             }
         }
 
@@ -74,7 +71,7 @@ namespace WLANBasic1009
         {
             MyTimer.isTime -= Settings.settingsEventHandler;
             MyTimer.isTime += Form1.mainFormEventHandler;
-            Form1.refreshMainFrom = true;
+            Form1.refreshMainForm = true;
             base.Dispose();
         }
 
